@@ -89,6 +89,7 @@ namespace WindowsFormsApplication1
             this.ShowInTaskbar = false;
             this.Text = "RENTEBEX Medien | Clientunterstützung installieren";
             this.TopMost = true;
+            this.Closed += new System.EventHandler(this.Window_Closed);
             this.ResumeLayout(false);
             this.PerformLayout();
 
