@@ -17,15 +17,25 @@ namespace WindowsFormsApplication1.Tests
             return form.Controls.OfType<Button>().Single();
         }
 
-        // Öffnet Form1 und klickt seinen Knopf; Form2 läuft als Dialog, bis es geschlossen wird.
-        private static void Einrichten()
+        // Öffnet Form1 und klickt seinen Knopf; Form2 läuft als Dialog, bis es geschlossen wird, mit schritt wie bei Lauf.Solange.
+        private static void Einrichten(Func<Form2, bool> schritt)
         {
             Lauf.Sta(() =>
             {
+                if (schritt != null)
+                {
+                    Lauf.Solange(schritt);
+                }
                 using (Form1 form1 = new Form1())
                 {
                     form1.Show();
                     Knopf(form1).PerformClick();
+                    // Das Ende eines abgebrochenen Downloads läuft noch durch den Nachrichtenfluss
+                    for (int i = 0; i < 20; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
                 }
             });
         }
@@ -67,7 +77,7 @@ namespace WindowsFormsApplication1.Tests
                 zip.Save(inhalt);
                 using (Lauf lauf = new Lauf("200 OK", inhalt.ToArray(), false))
                 {
-                    Einrichten();
+                    Einrichten(null);
 
                     Assert.Equal("GET " + Adresse + " HTTP/1.1", lauf.Anfrage);
                     string medien = Path.Combine(lauf.Ordner("PROGRAMFILES"), "RENTEBEX", "Medien");
@@ -105,35 +115,21 @@ namespace WindowsFormsApplication1.Tests
         {
             using (Lauf lauf = new Lauf("200 OK", new byte[1000], true))
             {
-                Lauf.Sta(() =>
+                Einrichten(form2 =>
                 {
-                    Lauf.Solange<Form2>(form2 =>
+                    if (!lauf.Gesendet.WaitOne(0))
                     {
-                        if (!lauf.Gesendet.WaitOne(0))
-                        {
-                            return false;
-                        }
-                        if (abbrechen)
-                        {
-                            Knopf(form2).PerformClick();
-                        }
-                        else
-                        {
-                            form2.Close();
-                        }
-                        return true;
-                    });
-                    using (Form1 form1 = new Form1())
-                    {
-                        form1.Show();
-                        Knopf(form1).PerformClick();
-                        // Das Ende des abgebrochenen Downloads läuft noch durch den Nachrichtenfluss
-                        for (int i = 0; i < 20; i++)
-                        {
-                            Application.DoEvents();
-                            System.Threading.Thread.Sleep(50);
-                        }
+                        return false;
                     }
+                    if (abbrechen)
+                    {
+                        Knopf(form2).PerformClick();
+                    }
+                    else
+                    {
+                        form2.Close();
+                    }
+                    return true;
                 });
                 Assert.True(lauf.Beendet.WaitOne(TimeSpan.FromSeconds(10)), "Der Download läuft weiter");
                 NichtsInstalliert(lauf);
@@ -147,24 +143,16 @@ namespace WindowsFormsApplication1.Tests
             {
                 FieldInfo gestartet = typeof(Form2).GetField("clientstarted", BindingFlags.NonPublic | BindingFlags.Instance);
                 bool beendetUndOffen = false;
-                Lauf.Sta(() =>
+                int takte = 0;
+                Einrichten(form2 =>
                 {
-                    int takte = 0;
-                    Lauf.Solange<Form2>(form2 =>
+                    if ((bool)gestartet.GetValue(form2) && ++takte < 100)
                     {
-                        if ((bool)gestartet.GetValue(form2) && ++takte < 100)
-                        {
-                            return false;
-                        }
-                        beendetUndOffen = !(bool)gestartet.GetValue(form2) && form2.Visible;
-                        form2.Close();
-                        return true;
-                    });
-                    using (Form1 form1 = new Form1())
-                    {
-                        form1.Show();
-                        Knopf(form1).PerformClick();
+                        return false;
                     }
+                    beendetUndOffen = !(bool)gestartet.GetValue(form2) && form2.Visible;
+                    form2.Close();
+                    return true;
                 });
                 Assert.True(beendetUndOffen);
                 NichtsInstalliert(lauf);
