@@ -48,6 +48,10 @@ namespace WindowsFormsApplication1
             if (e.Cancelled || e.Error != null)
             {
                 clientstarted = false;
+                if (!e.Cancelled)
+                {
+                    Invoke(new System.Action(() => label2.Text = "Download fehlgeschlagen"));
+                }
                 return;
             }
 

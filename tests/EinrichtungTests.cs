@@ -143,6 +143,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 FieldInfo gestartet = typeof(Form2).GetField("clientstarted", BindingFlags.NonPublic | BindingFlags.Instance);
                 bool beendetUndOffen = false;
+                string meldung = null;
                 int takte = 0;
                 Einrichten(form2 =>
                 {
@@ -151,10 +152,12 @@ namespace WindowsFormsApplication1.Tests
                         return false;
                     }
                     beendetUndOffen = !(bool)gestartet.GetValue(form2) && form2.Visible;
+                    meldung = form2.Controls["label2"].Text;
                     form2.Close();
                     return true;
                 });
                 Assert.True(beendetUndOffen);
+                Assert.Equal("Download fehlgeschlagen", meldung);
                 NichtsInstalliert(lauf);
             }
         }
