@@ -27,11 +27,11 @@ namespace WindowsFormsApplication1.Tests
         {
             foreach (string name in new string[] { "TEMP", "PROGRAMFILES", "USERPROFILE", "ALLUSERSPROFILE" })
             {
-                Environment.SetEnvironmentVariable(name, Path.Combine(Wurzel, name));
-                Directory.CreateDirectory(Path.Combine(Wurzel, name));
+                Environment.SetEnvironmentVariable(name, Ordner(name));
+                Directory.CreateDirectory(Ordner(name));
             }
-            Directory.CreateDirectory(Path.Combine(Wurzel, "USERPROFILE", "Desktop"));
-            Directory.CreateDirectory(Path.Combine(Wurzel, "ALLUSERSPROFILE", "Desktop"));
+            Directory.CreateDirectory(Path.Combine(Ordner("USERPROFILE"), "Desktop"));
+            Directory.CreateDirectory(Path.Combine(Ordner("ALLUSERSPROFILE"), "Desktop"));
             server.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
             new Thread(() => Antworten(status, inhalt, halten)) { IsBackground = true }.Start();
