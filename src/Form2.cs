@@ -38,8 +38,7 @@ namespace WindowsFormsApplication1
 
         private void DownloadProgress_Changed(object sender, DownloadProgressChangedEventArgs e)
         {
-            int percent = (int)e.ProgressPercentage;
-            Invoke(new System.Action(() => progressBar1.Value = percent));
+            Invoke(new System.Action(() => progressBar1.Value = e.ProgressPercentage));
             Invoke(new System.Action(() => label2.Text = (e.BytesReceived / 1024 / 1024) + "MB von " + (e.TotalBytesToReceive / 1024 / 1024) + "MB heruntergeladen (" + e.ProgressPercentage + "%)"));
         }
 
